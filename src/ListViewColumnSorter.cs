@@ -1,0 +1,103 @@
+using System.Windows.Forms;
+
+namespace DordaFen
+{
+	/// <summary>
+	/// This class is an implementation of the 'IComparer' interface.
+	/// </summary>
+	public class ListViewColumnSorter : System.Collections.IComparer
+	{
+		/// <summary>
+		/// Specifies the column to be sorted
+		/// </summary>
+		private int ColumnToSort;
+		/// <summary>
+		/// Specifies the order in which to sort (i.e. 'Ascending').
+		/// </summary>
+		private SortOrder OrderOfSort;
+		/// <summary>
+		/// Case insensitive comparer object
+		/// </summary>
+		private readonly System.Collections.CaseInsensitiveComparer ObjectCompare;
+
+		/// <summary>
+		/// Class constructor.  Initializes various elements
+		/// </summary>
+		public ListViewColumnSorter()
+		{
+			// Initialize the column to '0'
+			ColumnToSort = 0;
+
+			// Initialize the sort order to 'none'
+			OrderOfSort = SortOrder.None;
+			
+			// Initialize the CaseInsensitiveComparer object
+			ObjectCompare = new System.Collections.CaseInsensitiveComparer();
+		}
+
+		/// <summary>
+		/// This method is inherited from the IComparer interface.  It compares the two objects passed using a case insensitive comparison.
+		/// </summary>
+		/// <param name="x">First object to be compared</param>
+		/// <param name="y">Second object to be compared</param>
+		/// <returns>The result of the comparison. "0" if equal, negative if 'x' is less than 'y' and positive if 'x' is greater than 'y'</returns>
+		public int Compare(object x, object y) 
+		{
+			// Cast the objects to be compared to ListViewItem objects
+			ListViewItem listviewX = (ListViewItem)x;
+			ListViewItem listviewY = (ListViewItem)y;
+			
+			// Compare the two items
+			int compareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort].Text, listviewY.SubItems[ColumnToSort].Text);
+
+			// Calculate correct return value based on object comparison
+			switch (OrderOfSort)
+			{
+				case SortOrder.Ascending:
+					// Ascending sort is selected, return normal result of compare operation
+					return compareResult;
+				case SortOrder.Descending:
+					// Descending sort is selected, return negative result of compare operation
+					return (-compareResult);
+				default:
+					// Return '0' to indicate they are equal
+					return 0;
+			}
+		}
+		
+		/// <summary>
+		/// Gets or sets the number of the column to which to apply the sorting operation (Defaults to '0').
+		/// </summary>
+		public int SortColumn
+		{
+			set 
+			{
+				// The value is not checked here; an index beyond an item's subitems only fails
+				// later, inside Compare.
+				ColumnToSort = value;
+			}
+			get 
+			{
+				return ColumnToSort;
+			}
+		}
+		
+		/// <summary>
+		/// Gets or sets the order of sorting to apply (for example, 'Ascending' or 'Descending').
+		/// </summary>
+		public SortOrder Order
+		{
+			set 
+			{
+				// Setting the order alone does not re-sort; the list view has to sort again for
+				// the change to show.
+				OrderOfSort = value;
+			}
+			get 
+			{
+				return OrderOfSort;
+			}
+		}
+		
+	}
+}
