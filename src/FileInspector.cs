@@ -1829,7 +1829,7 @@ namespace DordaFen
 			}
 			else			
 			{
-				var validationResultText = string.Format(Properties.Resources.Message0003_ValidateMussfeld, Properties.Resources.DatenkategorieText);
+				var validationResultText = string.Format(Properties.Resources.Message0003_ValidateMussfeld, Properties.Resources.Headerfeld_Formatname);
 				return new ValidationResult(ordinalNumber, validationResultText, SeverityTypes.Error);
 			}
 

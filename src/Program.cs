@@ -28,8 +28,8 @@ namespace DordaFen
         {
             foreach (string item in parameters)
             {
-                // Lower-casing makes "-O:" and "/o:" work, but it also lower-cases the file name
-                // taken from the argument.
+                // Lower-casing makes "-O:" and "/o:" work; the file name is taken from the
+                // argument as given.
                 string command = item.ToLower();
                 // Neue Datei öffnen „-o:Dateiname mit Pfad“
 
@@ -38,7 +38,7 @@ namespace DordaFen
                     // "-o:" with nothing after it is ignored; if the option appears more than
                     // once, the last one wins.
                     if (command.Length > 3)
-                        mainForm.CommandOpenFileName = command.Substring(3);
+                        mainForm.CommandOpenFileName = item.Substring(3);
                 }
             }
         }
