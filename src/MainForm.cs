@@ -107,7 +107,7 @@ namespace DordaFen
             FileInspector inspector = null;
             try
             {
-                var formatVerzeichnis = Path.Combine(Application.StartupPath, Resources.Unterverzeichnisname_Formate);
+                var formatVerzeichnis = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Resources.Unterverzeichnisname_Formate);
                 format = FormatHelper.GetFormatDescription(formatVerzeichnis, header.templateId, header.formatName, header.formatVersion);
                 if (format != null)
                     inspector = new FileInspector(format, header);
