@@ -15,6 +15,9 @@ namespace DordaFen.Tests
     /// </summary>
     public sealed class MainFormTests : IDisposable
     {
+        // Header mit einer Warnung (Beraternummer) und einem Fehler (Datum bis in einem anderen Jahr).
+        private static readonly string Kopfzeile = Testdaten.Ersetze(Testdaten.Ersetze(Testdaten.Header, 10, "12"), 15, "20250101");
+
         private static readonly string[] Datensaetze =
         {
             "100,00;\"S\";\"EUR\";;8400;10000;0105;\"RE-1\";\"Miete\";\"K1\";\"K2\";;\"\";\"\";\"\";\"\"",
@@ -29,9 +32,7 @@ namespace DordaFen.Tests
         {
             Directory.CreateDirectory(verzeichnis);
             var datei = Path.Combine(verzeichnis, "EXTF_Buchungsstapel.csv");
-            // Header mit einer Warnung (Beraternummer) und einem Fehler (Datum bis in einem anderen Jahr).
-            var header = Testdaten.Ersetze(Testdaten.Ersetze(Testdaten.Header, 10, "12"), 15, "20250101");
-            File.WriteAllText(datei, string.Join("\r\n", new[] { header, "Umsatz;Soll/Haben-Kennzeichen" }.Concat(Datensaetze)) + "\r\n", Encoding.Default);
+            File.WriteAllText(datei, string.Join("\r\n", new[] { Kopfzeile, "Umsatz;Soll/Haben-Kennzeichen" }.Concat(Datensaetze)) + "\r\n", Encoding.Default);
 
             form = new MainForm();
             var parseCommands = typeof(MainForm).Assembly.GetType("DordaFen.Program").GetMethod("ParseCommands", BindingFlags.NonPublic | BindingFlags.Static);
@@ -114,7 +115,7 @@ namespace DordaFen.Tests
             form.SpeichereProtokoll(protokollDatei);
 
             var protokoll = File.ReadAllText(protokollDatei);
-            Assert.Contains(WebUtility.HtmlEncode(Testdaten.Ersetze(Testdaten.Ersetze(Testdaten.Header, 10, "12"), 15, "20250101")), protokoll);
+            Assert.Contains(WebUtility.HtmlEncode(Kopfzeile), protokoll);
             Assert.Contains(Properties.Resources.Berichtstext_Datensatz + "2", protokoll);
             Assert.Contains(Properties.Resources.Berichtstext_Datensatz + "3", protokoll);
             Assert.DoesNotContain(Properties.Resources.Berichtstext_Datensatz + "1", protokoll);
