@@ -14,7 +14,7 @@ namespace DordaFen
 		public const string HtmlTitelBegin = "<title>";
 		public const string HtmlTitelEnde = "</title>";
 
-        public const string HtmlBodyStart = "<body><basefont face=\"Verdana\"  style=\"font-size:11px;\"";
+        public const string HtmlBodyStart = "<body><basefont face=\"Verdana\"  style=\"font-size:11px;\">";
 		public const string HtmlBodyEnde = "</basfont></body>";
 
 		public const string LineFeed = "<br>";
@@ -232,11 +232,8 @@ namespace DordaFen
 					// are not appended twice.
 					tabellenzeileTitel = new StringBuilder();
 					tabellenzelleWert = new StringBuilder();
-					if (list.Count > i+1)
-                    {
-						tabellenzelleWert.AppendLine(TabellenzeileBegin);
-						tabellenzeileTitel.AppendLine(TabellenzeileBegin);
-					}
+					tabellenzelleWert.AppendLine(TabellenzeileBegin);
+					tabellenzeileTitel.AppendLine(TabellenzeileBegin);
 					firstOfLoop= false;
 				}
                 // Column-Definition

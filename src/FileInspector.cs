@@ -774,7 +774,8 @@ namespace DordaFen
 
 			int version;
 			// Einlesene Versionsnummer (Datei) auf richtigkeit überprüfen
-			if(int.TryParse(headerParameter.fields[1].Inhalt, out version))
+			// A line with fewer than two fields has no version number and gets the same error.
+			if(headerParameter.fields.Length > 1 && int.TryParse(headerParameter.fields[1].Inhalt, out version))
 			{
 				// HeaderFld aktualisieren
 				header.fieldNames = GetHeaderFields(version);
@@ -984,8 +985,8 @@ namespace DordaFen
 					}
 					if(string.IsNullOrEmpty(value1) && !string.IsNullOrEmpty(value2))
 					{
-						var fieldName = GetFieldName(fieldMate.field2, format);
-						var message = string.Format(Properties.Resources.Message0008_FieldMateMissing, GetFieldName(fieldMate.field1, format), fieldName);
+						var fieldName = GetFieldName(fieldMate.field1, format);
+						var message = string.Format(Properties.Resources.Message0008_FieldMateMissing, GetFieldName(fieldMate.field2, format), fieldName);
 						validationResultCollection.Add(new ValidationResult(fieldMate.field1.ordinalNumber, message, SeverityTypes.Warning));
 					}
 				}
@@ -2045,7 +2046,7 @@ namespace DordaFen
 				// read and falls before WJ-Beginn is an error.
 				var ergebnis = CheckJJJJMMTT(inhalt, out header.datumVon, ordinalNumber, headerName);
 				if(ergebnis != null) return ergebnis;
-				if(header.datumVon < header.wjBeginn)
+				if(header.datumVon != DateTime.MinValue && header.datumVon < header.wjBeginn)
 				{
 					var validationResultText = string.Format(Properties.Resources.Message0108_FeldKleinerAls, headerName, Properties.Resources.Headerfeld_WjBeginn);
 					return new ValidationResult(ordinalNumber, validationResultText, SeverityTypes.Error);
@@ -2076,8 +2077,9 @@ namespace DordaFen
 					var validationResultText = string.Format(Properties.Resources.Message0108_FeldKleinerAls, headerName, Properties.Resources.Headerfeld_DatumVon);
 					return new ValidationResult(ordinalNumber, validationResultText, SeverityTypes.Error);
 				}
-				// Datum von and Datum bis must fall in the same calendar year.
-				if(header.datumVon.Year != header.datumBis.Year)
+				// Datum von and Datum bis must fall in the same calendar year; an empty Datum von
+				// (MinValue) is not compared.
+				if(header.datumVon != DateTime.MinValue && header.datumVon.Year != header.datumBis.Year)
 				{
 					return new ValidationResult(ordinalNumber, Properties.Resources.Message0109_DatumVonDatumBis_JahrUnterschiedlich, SeverityTypes.Error);
 				}

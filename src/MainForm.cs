@@ -96,10 +96,8 @@ namespace DordaFen
             SetzeStatus(Resources.Progress_LadeHeaderUndFormat);
             var kopfzeile = FileInspector.ReadAndSplitLine(reader, '"', true, ';');
             var header = new Header { fields = kopfzeile.lineFields, headerLine = kopfzeile.line, fieldNames = new string[0] };
-            // Ohne zweites Feld gibt es keine Versionsnummer, an der ValidateHeader den Header erkennt.
-            var lesbar = header.fields.Length > 1 && new FileInspector(null, header).ValidateHeader(header);
-            if (header.validationResultCollection != null)
-                pruefergebnis.Header = header;
+            var lesbar = new FileInspector(null, header).ValidateHeader(header);
+            pruefergebnis.Header = header;
             if (!lesbar)
                 return new[] { Resources.HeaderKannNichtInterpretiertWerden, Resources.HeaderKannNichtInterpretiertWerden_Titel };
 

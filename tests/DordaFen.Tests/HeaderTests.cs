@@ -77,6 +77,25 @@ namespace DordaFen.Tests
         }
 
         [Fact]
+        public void ValidateHeader_NurEinFeld_NichtLesbar()
+        {
+            var header = Testdaten.LiesHeader("\"EXTF\"");
+
+            Assert.False(new FileInspector(null, header).ValidateHeader(header));
+            Assert.Equal(new[] { "-1:100:Error" }, Testdaten.Meldungen(header.validationResultCollection));
+        }
+
+        [Fact]
+        public void ValidateHeader_LeeresDatumVon_KeinVergleichMitWjBeginnUndDatumBis()
+        {
+            var header = Testdaten.LiesHeader(Testdaten.Ersetze(Testdaten.Header, 14, ""));
+
+            new FileInspector(null, header).ValidateHeader(header);
+
+            Assert.Empty(header.validationResultCollection.ValidationResultList);
+        }
+
+        [Fact]
         public void ValidateHeader_ZuWenigeFelder_FehlerFuerJedesFehlendeFeld()
         {
             var header = Testdaten.LiesHeader(string.Join(";", Testdaten.Header.Split(';'), 0, 29));
