@@ -8,7 +8,7 @@ namespace DordaFen
     {
         public string Inhalt;
         public bool InhaltInHochkommas;
-        public bool HochkommasImInhaltB;
+        public bool HochkommasImInhalt;
 
         public override string ToString()
         {

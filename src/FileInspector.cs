@@ -128,7 +128,7 @@ namespace DordaFen
 							{
 								++i;
 								curField.Append(seperatorText);
-								curFieldValue.HochkommasImInhaltB = true;
+								curFieldValue.HochkommasImInhalt = true;
 							}
 							else
 							{
@@ -201,7 +201,7 @@ namespace DordaFen
 						{
 							reader.Read();
 							curField.Append(seperatorText);
-							curFieldValue.HochkommasImInhaltB = true;
+							curFieldValue.HochkommasImInhalt = true;
 						}
 						else
 						{

@@ -64,7 +64,7 @@ namespace DordaFen.Tests
 
             Assert.Equal(new[] { "a;b", "c\"d", "", "e" }, felder.Select(f => f.Inhalt));
             Assert.Equal(new[] { true, true, false, false }, felder.Select(f => f.InhaltInHochkommas));
-            Assert.Equal(new[] { false, true, false, false }, felder.Select(f => f.HochkommasImInhaltB));
+            Assert.Equal(new[] { false, true, false, false }, felder.Select(f => f.HochkommasImInhalt));
         }
 
         [Fact]
