@@ -722,10 +722,10 @@ namespace DordaFen
 			if(format != null)
 			{
 				// Berechnet Zeichenkette der für ein Schlüsselfeld genutzt werde darf 
-				var decimalLiangs = "0123456789";
-				decimalLiangs += format.decimalSeperator;
-				decimalLiangs += format.groupSeperator;
-				this.digitsAndNumberSeparators = decimalLiangs.ToCharArray();
+				var allowedChars = "0123456789";
+				allowedChars += format.decimalSeperator;
+				allowedChars += format.groupSeperator;
+				this.digitsAndNumberSeparators = allowedChars.ToCharArray();
 
 				numberFormatInfo = new NumberFormatInfo();
 				// ErzeugtNumberFormatInfo
@@ -1343,7 +1343,7 @@ namespace DordaFen
 						case 11: // Wj-Beginn
 							s = FeldVerfremdung(s, false, headerParameter.erzeugtAm, headerParameter.torderelFormatKz, headerParameter.headerVersion);
 							headerParameter.fields[i].Inhalt = s;
-							v1 = Checkm_WjBeginn(s, i, headerParameter);
+							v1 = CheckWjBeginn(s, i, headerParameter);
 							break;
 						case 12: // SachkontenLänge
 							v1 = CheckSachkontenlaenge(s, i, headerParameter);
@@ -1470,7 +1470,7 @@ namespace DordaFen
 						case 12: // Wj-Beginn
 							s = FeldVerfremdung(s, false, headerParameter.erzeugtAm, headerParameter.torderelFormatKz, headerParameter.headerVersion);
 							headerParameter.fields[i].Inhalt = s;
-							v1 = Checkm_WjBeginn(s, i, headerParameter);
+							v1 = CheckWjBeginn(s, i, headerParameter);
 							break;
 						case 13: // SachkontenLänge
 							v1 = CheckSachkontenlaenge(s, i, headerParameter);
@@ -1990,7 +1990,7 @@ namespace DordaFen
 			return null;
 		}
 
-		private static ValidationResult Checkm_WjBeginn(string inhalt, int ordinalNumber, Header header)
+		private static ValidationResult CheckWjBeginn(string inhalt, int ordinalNumber, Header header)
 		{
 			if(!string.IsNullOrEmpty(inhalt))
 			{
