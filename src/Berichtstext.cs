@@ -60,7 +60,7 @@ namespace DordaFen
 			// The order of these parts builds the document: head and opening body first, then
 			// heading, header, records, and closing tags last.
 			htmldata.Append(GetHtmlProtokollHead(time, fileContentAndValidationResult.fileName));
-			htmldata.Append(GetUebrschrift(fileContentAndValidationResult.fileName, time));
+			htmldata.Append(GetUeberschrift(fileContentAndValidationResult.fileName, time));
 			htmldata.Append(GetHeader(fileContentAndValidationResult));
 			htmldata.Append(GetData(fileContentAndValidationResult));
 			
@@ -68,21 +68,21 @@ namespace DordaFen
 			return htmldata.ToString();
 		}
 
-		private static string GetUebrschrift(string dataFileName, DateTime time)
+		private static string GetUeberschrift(string dataFileName, DateTime time)
 		{
-			StringBuilder uerberschrift = new StringBuilder();
-			uerberschrift.AppendLine(Ueberschrift1Begin);
-			uerberschrift.AppendLine(Properties.Resources.Berichtstext_Ueberschrift);
-			uerberschrift.AppendLine(Ueberschrift1Ende);
+			StringBuilder ueberschrift = new StringBuilder();
+			ueberschrift.AppendLine(Ueberschrift1Begin);
+			ueberschrift.AppendLine(Properties.Resources.Berichtstext_Ueberschrift);
+			ueberschrift.AppendLine(Ueberschrift1Ende);
 			// The file name is encoded here and in the title because it is shown inside HTML.
-			uerberschrift.AppendFormat(Properties.Resources.Berichtstext_GepruefteDatei,WebUtility.HtmlEncode(dataFileName),LineFeed);
-			uerberschrift.AppendFormat(Properties.Resources.Berichtstext_Pruefdatum,time.ToShortDateString(),time.ToShortTimeString(),LineFeed);
-			uerberschrift.AppendLine(LineFeed);
-			uerberschrift.AppendLine(Properties.Resources.Berichtstext_Hinweis);
-			uerberschrift.AppendLine(LineFeed);
-			uerberschrift.Append(Trennlinie);
-			uerberschrift.Append(LineFeed);
-			return  uerberschrift.ToString();
+			ueberschrift.AppendFormat(Properties.Resources.Berichtstext_GepruefteDatei,WebUtility.HtmlEncode(dataFileName),LineFeed);
+			ueberschrift.AppendFormat(Properties.Resources.Berichtstext_Pruefdatum,time.ToShortDateString(),time.ToShortTimeString(),LineFeed);
+			ueberschrift.AppendLine(LineFeed);
+			ueberschrift.AppendLine(Properties.Resources.Berichtstext_Hinweis);
+			ueberschrift.AppendLine(LineFeed);
+			ueberschrift.Append(Trennlinie);
+			ueberschrift.Append(LineFeed);
+			return  ueberschrift.ToString();
 		}
 
 		private static string GetData(FileContentAndValidationResults fileContentAndValidationResult)
