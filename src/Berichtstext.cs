@@ -209,7 +209,7 @@ namespace DordaFen
 			bool firstOfLoop= true;
 			// Column width in percent, shared by all columns; at most fieldsPerLine columns share
 			// the 100%. Example: 20 fields give 100/9 = 11%, and 4 fields give 100/4 = 25%.
-			int spaltenbreite = (int)(100f/(Math.Min((float)list.Count,fieldsPerLine)));
+			int spaltenbreite = (int)(100f/Math.Min(list.Count,fieldsPerLine));
 			htmldata.AppendFormat(TabellenBeginn,1);
 			tabellenzelleWert.AppendLine(TabellenzeileBegin);
 			tabellenzeileTitel.AppendLine(TabellenzeileBegin);

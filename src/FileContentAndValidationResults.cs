@@ -29,8 +29,8 @@ namespace DordaFen
                 header = value;
                 // Assigning the header resets the file severity to the header's own severity, so
                 // set it before adding records or the record severities are lost. A null header
-                // gives severity 0.
-                severityEntireFile = (SeverityTypes)(header?.validationResultCollection.Severity ?? 0);
+                // gives severity None.
+                severityEntireFile = header?.validationResultCollection.Severity ?? SeverityTypes.None;
             }
         }
 
@@ -52,7 +52,7 @@ namespace DordaFen
                 data.Add(importedLineNumber, inputLineAndValidationResult);
                 validationResultCollectionEntireDatasets.AddRange(inputLineAndValidationResult.validationResultCollection.ValidationResultList);
                 if (inputLineAndValidationResult.validationResultCollection.Severity > severityEntireFile)
-                    severityEntireFile = (SeverityTypes)inputLineAndValidationResult.validationResultCollection.Severity;
+                    severityEntireFile = inputLineAndValidationResult.validationResultCollection.Severity;
                 itWasAdded = true;
             }
             return itWasAdded;

@@ -502,8 +502,7 @@ namespace DordaFen
 			// thrown. Callers treat MinValue as invalid.
 			try
 			{
-				var retDate = new DateTime(year, month, day);
-				return retDate;
+				return new DateTime(year, month, day);
 			}
 			catch(ArgumentException)
 			{
@@ -1872,8 +1871,7 @@ namespace DordaFen
 						// 14 is taken as milliseconds. Example: "20240115103000123" gives
 						// 10:30:00.123. 14 characters or fewer, a bad part, or milliseconds of
 						// 1000 or more all give the same field error.
-						var dtVal = new DateTime(Convert.ToInt32(inhalt.Substring(0, 4)), Convert.ToInt32(inhalt.Substring(4, 2)), Convert.ToInt32(inhalt.Substring(6, 2)), Convert.ToInt32(inhalt.Substring(8, 2)), Convert.ToInt32(inhalt.Substring(10, 2)), Convert.ToInt32(inhalt.Substring(12, 2)), Convert.ToInt32(inhalt.Substring(14, inhalt.Length - 14)));
-						header.erzeugtAm = dtVal;
+						header.erzeugtAm = new DateTime(Convert.ToInt32(inhalt.Substring(0, 4)), Convert.ToInt32(inhalt.Substring(4, 2)), Convert.ToInt32(inhalt.Substring(6, 2)), Convert.ToInt32(inhalt.Substring(8, 2)), Convert.ToInt32(inhalt.Substring(10, 2)), Convert.ToInt32(inhalt.Substring(12, 2)), Convert.ToInt32(inhalt.Substring(14, inhalt.Length - 14)));
 					}
 					else
 					{
