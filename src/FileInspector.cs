@@ -1133,8 +1133,8 @@ namespace DordaFen
 		}
 
 		/// <summary>
-		/// Each check returns null when it passes. The null is still added, so the collection holds
-		/// null entries.
+		/// Each check returns null when it passes. The null is still passed to Add, which ignores
+		/// it.
 		/// </summary>
 		private void ValidateBetragField(ref ValidationResultCollection validationResultCollection, Field field, string fieldValue)
 		{
